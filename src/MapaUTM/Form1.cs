@@ -486,8 +486,16 @@ namespace MapaUTM
             if (b1.Width != 3131 || b1.Height != 2894)
             {
                 MessageBox.Show("Niewłaściwy plik bazowy: " + sWybranaMapa, "Error");
+                if (bSterowyMapa)
+                    sWybranaMapa = "siatka_10x10.jpg";
                 return;
             }
+
+            // The user file applies to one run only. The default map name is put back once the
+            // file is read and its size checked, so a run that stops at any later step, or at the
+            // size check itself, leaves the default map for the next run.
+            if (bSterowyMapa)
+                sWybranaMapa = "siatka_10x10.jpg";
 
             report = report + "6. Tworzenie obiektu Graphics" + NL;
             ReWriteFile("log.txt", report);
@@ -499,6 +507,7 @@ namespace MapaUTM
 
             // dzielenie lancuchow po przecinku tworzy tablice
             int M, N, kolor;
+            int iWspolnaFigura = iFigura; // wspolny ksztalt z pol wyboru
             string Litery;
 
             report = report + "7. Rysowanie kolejnych punktow." + NL;
@@ -525,21 +534,21 @@ namespace MapaUTM
                 {
                     // Colour digit 0 is accepted, and GetBrush maps it to black.
                     kolor = int.Parse(parts[i][5].ToString());
-                    // An eight-character entry writes its shape into the iFigura field itself.
-                    // Later four-character entries, and later runs, keep that shape until a shape
-                    // checkbox is ticked again.
+                    // An eight-character entry puts its shape into the iFigura field, which
+                    // RysujUTM reads, for its own square only: the common shape is put back once
+                    // the square is drawn.
                     iFigura = int.Parse(parts[i][7].ToString());
                 }
                 else
                 {
-                    // A four-character entry takes the common colour and whatever iFigura holds at
-                    // that moment.
+                    // A four-character entry takes the common colour and the common shape.
                     kolor = iWybranyKolor;
                 }
 
                 Litery = parts[i].Substring(0, 2); // choć dwa znaki
                 report = report + "Rysowanie punktu " + i.ToString() + NL;
                 RysujUTM(gr, kolor, Litery, M, N); 
+                iFigura = iWspolnaFigura;
             }
 
             report = report + "8. Zapisywanie wyników" + NL;
@@ -611,14 +620,6 @@ namespace MapaUTM
                 }
             }
 
-
-            // The user file applies to one run only. The default map name is put back on reaching
-            // the end of the run.
-            if (bSterowyMapa)
-            {
-                bSterowyMapa = false;
-                sWybranaMapa = "siatka_10x10.jpg";
-            }
 
             ReWriteFile("log.txt", report);
         }
