@@ -162,11 +162,12 @@ namespace MapaUTM.Tests
             }
         }
 
-        static void ErrorAndNothingSaved(Okno okno, string komenda, string zrodlo, string cel)
+        static void ErrorAndNothingSaved(Okno okno, string komenda, string zrodlo, string cel, string komunikat)
         {
             okno.Tekst("txtMapaZrodlowa", zrodlo);
             okno.Tekst("txtPlikDocelowy", cel);
             Assert.Equal(Blad, okno.Generuj(komenda));
+            Assert.Equal(new[] { komunikat }, okno.Komunikaty);
             Assert.False(File.Exists(okno.Plik("wynik.jpg")));
             Assert.False(File.Exists(okno.Plik("wynik.bmp")));
             Assert.Empty(Directory.GetFiles(okno.Folder, "cel*"));
@@ -177,18 +178,18 @@ namespace MapaUTM.Tests
         {
             using (Okno okno = new Okno())
             {
-                ErrorAndNothingSaved(okno, " ", "", "");
-                ErrorAndNothingSaved(okno, "CA2", "", "");
-                ErrorAndNothingSaved(okno, "CA23+2+3", "", "");
-                ErrorAndNothingSaved(okno, "1223", "", "");
-                ErrorAndNothingSaved(okno, "CA23", "wlasna.png", "");
-                ErrorAndNothingSaved(okno, "CA23", "brak.jpg", "");
-                ErrorAndNothingSaved(okno, "CA23", "", "cel.png");
+                ErrorAndNothingSaved(okno, " ", "", "", "Brak kwadratów UTM.");
+                ErrorAndNothingSaved(okno, "CA2", "", "", "Niepoprawny parametr: CA2");
+                ErrorAndNothingSaved(okno, "CA23+2+3", "", "", "Niepoprawny parametr: CA23+2+3");
+                ErrorAndNothingSaved(okno, "1223", "", "", "Niepoprawny parametr: 1223");
+                ErrorAndNothingSaved(okno, "CA23", "wlasna.png", "", "Tylko pliki z rozszerzeniem .jpg");
+                ErrorAndNothingSaved(okno, "CA23", "brak.jpg", "", "Brak pliku bazowego brak.jpg");
+                ErrorAndNothingSaved(okno, "CA23", "", "cel.png", "Tylko pliki z rozszerzeniem .jpg");
 
                 Okno.ZapiszMape(okno.Plik("siatka_10x10.jpg"), Color.White, 300, 200);
-                ErrorAndNothingSaved(okno, "CA23", "", "");
+                ErrorAndNothingSaved(okno, "CA23", "", "", "Niewłaściwy plik bazowy: siatka_10x10.jpg");
                 File.Delete(okno.Plik("siatka_wojew10x10.jpg"));
-                ErrorAndNothingSaved(okno, "CA23", "", "");
+                ErrorAndNothingSaved(okno, "CA23", "", "", "Brak pliku bazowego siatka_wojew10x10.jpg");
             }
         }
 
@@ -218,6 +219,7 @@ namespace MapaUTM.Tests
                 Okno.ZapiszMape(okno.Plik("mala.jpg"), Okno.KolorWlasnej, 300, 200);
                 okno.Tekst("txtMapaZrodlowa", "mala.jpg");
                 Assert.Equal(Blad, okno.Generuj("CB11"));
+                Assert.Equal(new[] { "Niewłaściwy plik bazowy: mala.jpg" }, okno.Komunikaty);
                 okno.Kliknij("btnClear");
                 Assert.Equal(PoZapisie, okno.Generuj("CB11"));
                 KolorPiksela(okno, "wynik.jpg", Okno.Kolor10x10, 10, 10);

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace MapaUTM.Tests
@@ -19,30 +20,22 @@ namespace MapaUTM.Tests
         public static readonly Color KolorWojew10x10 = Color.FromArgb(160, 255, 255);
         public static readonly Color KolorWlasnej = Color.FromArgb(255, 160, 255);
 
-        static readonly string Wzorce = Path.Combine(Path.GetTempPath(), "MapaUTM.Tests.mapy");
         static readonly string StartowyFolder = Environment.CurrentDirectory;
 
         public readonly Form1 Form;
         public readonly string Folder;
         public readonly List<string> Okienka = new List<string>();
+        public readonly List<string> Komunikaty = new List<string>();
         public string SciezkaDoWczytania;
 
         public Okno()
         {
-            if (!Directory.Exists(Wzorce))
-            {
-                string tymczasowy = Wzorce + "." + Guid.NewGuid().ToString("N");
-                Directory.CreateDirectory(tymczasowy);
-                ZapiszMape(Path.Combine(tymczasowy, "siatka_10x10.jpg"), Kolor10x10, 3131, 2894);
-                ZapiszMape(Path.Combine(tymczasowy, "siatka_wojew.jpg"), KolorWojew, 3131, 2894);
-                ZapiszMape(Path.Combine(tymczasowy, "siatka_wojew10x10.jpg"), KolorWojew10x10, 3131, 2894);
-                ZapiszMape(Path.Combine(tymczasowy, "wlasna.jpg"), KolorWlasnej, 3131, 2894);
-                Directory.Move(tymczasowy, Wzorce);
-            }
             Folder = Path.Combine(Path.GetTempPath(), "MapaUTM.Tests." + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Folder);
-            foreach (string plik in Directory.GetFiles(Wzorce))
-                File.Copy(plik, Path.Combine(Folder, Path.GetFileName(plik)));
+            ZapiszMape(Plik("siatka_10x10.jpg"), Kolor10x10, 3131, 2894);
+            ZapiszMape(Plik("siatka_wojew.jpg"), KolorWojew, 3131, 2894);
+            ZapiszMape(Plik("siatka_wojew10x10.jpg"), KolorWojew10x10, 3131, 2894);
+            ZapiszMape(Plik("wlasna.jpg"), KolorWlasnej, 3131, 2894);
             Environment.CurrentDirectory = Folder;
             // Mono's file dialog opens in the folder it last used, else on the desktop; on a test
             // machine both may be missing, and then it refuses every name typed into it.
@@ -81,6 +74,7 @@ namespace MapaUTM.Tests
         public List<string> Kliknij(string nazwa)
         {
             Okienka.Clear();
+            Komunikaty.Clear();
             using (Timer timer = new Timer { Interval = 50 })
             {
                 timer.Tick += delegate { ZamknijOkienka(); };
@@ -103,6 +97,10 @@ namespace MapaUTM.Tests
             foreach (Form okienko in Application.OpenForms.Cast<Form>().Where(f => !(f is Form1)).ToList())
             {
                 Okienka.Add(okienko.Text);
+                // Mono's message box keeps its text in a private field.
+                FieldInfo tekst = okienko.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                if (tekst != null)
+                    Komunikaty.Add((string)tekst.GetValue(okienko));
                 List<Control> kontrolki = Wszystkie(okienko).ToList();
                 ComboBox nazwaPliku = kontrolki.OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
                 if (nazwaPliku != null && SciezkaDoWczytania != null)
