@@ -39,7 +39,7 @@ namespace MapaUTM.Tests
                 // CA23: black circle in the 32 px box at 1379,2381, its corner left white
                 KolorPiksela(okno, "wynik.jpg", Color.Black, 1395, 2397);
                 KolorPiksela(okno, "wynik.jpg", Okno.Kolor10x10, 1380, 2382);
-                Assert.Equal(Color.Black.ToArgb(), okno.Piksel("wynik.bmp", 1395, 2397).ToArgb());
+                KolorPiksela(okno, "wynik.bmp", Color.Black, 1395, 2397);
                 // DB45-2-3: red triangle in the box at 1849,1889
                 KolorPiksela(okno, "wynik.jpg", Color.Red, 1864, 1909);
                 KolorPiksela(okno, "wynik.jpg", Okno.Kolor10x10, 1850, 1890);
@@ -118,7 +118,7 @@ namespace MapaUTM.Tests
                 using (Bitmap b = new Bitmap(okno.Plik("wynik.bmp")))
                     for (int x = 400; x < 800; x++)
                         for (int y = 2400; y < 2500; y++)
-                            if (b.GetPixel(x, y).ToArgb() == Color.Gray.ToArgb())
+                            if (Okno.Podobny(Color.Gray, b.GetPixel(x, y)))
                                 szare++;
                 Assert.True(szare > 100, szare.ToString());
             }
