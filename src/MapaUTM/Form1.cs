@@ -293,7 +293,8 @@ namespace MapaUTM
                     }
                     break;
                 case 4: // okrąg
-                    g.DrawEllipse(new Pen(br,4), new System.Drawing.Rectangle((int)x, (int)y, 32, 32));
+                    using (Pen pioro = new Pen(br, 4))
+                        g.DrawEllipse(pioro, new System.Drawing.Rectangle((int)x, (int)y, 32, 32));
                     break;
 
                 case 5: // duze kolko
@@ -313,7 +314,8 @@ namespace MapaUTM
                     break;
 
                 case 6: // duzy okrag
-                    g.DrawEllipse(new Pen(br,6), new System.Drawing.Rectangle((int)x-16, (int)y-16, 64, 64));
+                    using (Pen pioro = new Pen(br, 6))
+                        g.DrawEllipse(pioro, new System.Drawing.Rectangle((int)x-16, (int)y-16, 64, 64));
                     break;
 
                 default:
@@ -329,7 +331,10 @@ namespace MapaUTM
                 StringFormat sf = new StringFormat();
                 sf.Alignment = StringAlignment.Center;
                 sf.LineAlignment = StringAlignment.Center;
-                g.DrawString(txtPodpisMapy.Text, new Font("Arial", 60), Brushes.Gray, 600, 2450, sf); // zapis podpisu mapy
+                Font czcionka = new Font("Arial", 60);
+                g.DrawString(txtPodpisMapy.Text, czcionka, Brushes.Gray, 600, 2450, sf); // zapis podpisu mapy
+                czcionka.Dispose();
+                sf.Dispose();
             }
         }
 
@@ -474,9 +479,24 @@ namespace MapaUTM
 
             Bitmap b1;
 
-            StreamReader imageFile = new StreamReader(sWybranaMapa);
-            b1 = (Bitmap)Bitmap.FromStream(imageFile.BaseStream);
-            imageFile.Close();
+            // GDI+ reads the stream for the life of the image, so the file is read into a memory
+            // stream that stays with the bitmap. A missing or unreadable map stops the run.
+            try
+            {
+                b1 = (Bitmap)Bitmap.FromStream(new MemoryStream(File.ReadAllBytes(sWybranaMapa)));
+            }
+            catch (FileNotFoundException)
+            {
+                MessageBox.Show("Brak pliku bazowego " + sWybranaMapa, "Error");
+                return;
+            }
+            catch (ArgumentException)
+            {
+                MessageBox.Show("Niewłaściwy plik bazowy: " + sWybranaMapa, "Error");
+                if (bSterowyMapa)
+                    sWybranaMapa = "siatka_10x10.jpg";
+                return;
+            }
 
             report = report + "5. Koniec tworzenia streamu" + NL;
             ReWriteFile("log.txt", report);
@@ -488,6 +508,7 @@ namespace MapaUTM
                 MessageBox.Show("Niewłaściwy plik bazowy: " + sWybranaMapa, "Error");
                 if (bSterowyMapa)
                     sWybranaMapa = "siatka_10x10.jpg";
+                b1.Dispose();
                 return;
             }
 
@@ -522,6 +543,8 @@ namespace MapaUTM
                 if (!IsCorrectCommand(parts[i]))
                 {
                     MessageBox.Show("Niepoprawny parametr: " + parts[i],"Error");
+                    gr.Dispose();
+                    b1.Dispose();
                     return;
                 }
 
@@ -559,6 +582,8 @@ namespace MapaUTM
                 if (!txtPlikDocelowy.Text.Contains(".jpg"))
                 {
                     MessageBox.Show("Tylko pliki z rozszerzeniem .jpg", "Error");
+                    gr.Dispose();
+                    b1.Dispose();
                     return;
                 }
 
@@ -590,7 +615,7 @@ namespace MapaUTM
                         // With no target name, the image is saved both as wynik.bmp and as
                         // wynik.jpg, and then the JPEG is opened.
                         report = report + "9. Próba zapisu do pliku BMP" + NL;
-                        b1.Save("wynik.bmp");
+                        b1.Save("wynik.bmp", System.Drawing.Imaging.ImageFormat.Bmp);
                         report = report + "10. Koniec zapisu do pliku BMP" + NL;
                     }
                     catch
@@ -621,6 +646,8 @@ namespace MapaUTM
             }
 
 
+            gr.Dispose();
+            b1.Dispose();
             ReWriteFile("log.txt", report);
         }
         private void ReWriteFile(string path, string data)

@@ -112,9 +112,8 @@ namespace ZenriNia
                 // because no earlier match exists.
                 int idx = src.IndexOf(firstmatch.Value) + firstmatch.Value.Length;
                 string src_res = src.Substring(0, idx);
-                // int.Parse throws on 10-digit values beyond int range, such as 9999999999, and
-                // the addition can wrap silently at int.MaxValue.
-                return src_res.Replace(firstmatch.Value, (int.Parse(firstmatch.Value) + val).ToString()) + src.Substring(idx);
+                // long holds every 10-digit value, such as 9999999999, and its sum with any int.
+                return src_res.Replace(firstmatch.Value, (long.Parse(firstmatch.Value) + val).ToString()) + src.Substring(idx);
             }
             else
                 return src;
@@ -141,7 +140,7 @@ namespace ZenriNia
                 // at index 3, so "a5b15" plus 1 becomes "a5b16".
                 int idx = src.LastIndexOf(matches[matches.Count - 1].Value);
                 string src_s = src.Substring(idx);
-                int k = int.Parse(matches[matches.Count - 1].Value) + val;
+                long k = long.Parse(matches[matches.Count - 1].Value) + val;
                 return src.Substring(0, idx) + src_s.Replace(matches[matches.Count - 1].Value, k.ToString());
             }
             else
@@ -173,7 +172,7 @@ namespace ZenriNia
                 for (int i = 0; i < matches.Count; i++)
                 {
                     int idx = src.IndexOf(matches[i].Value) + matches[i].Value.Length;
-                    int k = int.Parse(matches[i].Value) + val;
+                    long k = long.Parse(matches[i].Value) + val;
                     src_res += src.Substring(0, idx).Replace(matches[i].Value, k.ToString());
                     // Dropping the processed prefix keeps later IndexOf calls from finding numbers
                     // already rewritten.

@@ -185,6 +185,9 @@ namespace MapaUTM.Tests
                 ErrorAndNothingSaved(okno, "CA23", "wlasna.png", "", "Tylko pliki z rozszerzeniem .jpg");
                 ErrorAndNothingSaved(okno, "CA23", "brak.jpg", "", "Brak pliku bazowego brak.jpg");
                 ErrorAndNothingSaved(okno, "CA23", "", "cel.png", "Tylko pliki z rozszerzeniem .jpg");
+                okno.Zaznacz("cbxRSTylkoKrainy");
+                ErrorAndNothingSaved(okno, "CA23", "", "", "Brak pliku bazowego siatka_krainy.jpg");
+                okno.Zaznacz("cbxRSTylko10x10");
 
                 Okno.ZapiszMape(okno.Plik("siatka_10x10.jpg"), Color.White, 300, 200);
                 ErrorAndNothingSaved(okno, "CA23", "", "", "Niewłaściwy plik bazowy: siatka_10x10.jpg");
@@ -220,6 +223,14 @@ namespace MapaUTM.Tests
                 okno.Tekst("txtMapaZrodlowa", "mala.jpg");
                 Assert.Equal(Blad, okno.Generuj("CB11"));
                 Assert.Equal(new[] { "Niewłaściwy plik bazowy: mala.jpg" }, okno.Komunikaty);
+                okno.Kliknij("btnClear");
+                Assert.Equal(PoZapisie, okno.Generuj("CB11"));
+                KolorPiksela(okno, "wynik.jpg", Okno.Kolor10x10, 10, 10);
+
+                File.WriteAllText(okno.Plik("tekst.jpg"), "CB11");
+                okno.Tekst("txtMapaZrodlowa", "tekst.jpg");
+                Assert.Equal(Blad, okno.Generuj("CB11"));
+                Assert.Equal(new[] { "Niewłaściwy plik bazowy: tekst.jpg" }, okno.Komunikaty);
                 okno.Kliknij("btnClear");
                 Assert.Equal(PoZapisie, okno.Generuj("CB11"));
                 KolorPiksela(okno, "wynik.jpg", Okno.Kolor10x10, 10, 10);

@@ -54,6 +54,10 @@ namespace MapaUTM.Tests
             Assert.Equal("1 12 2", util.ChangeAllNumbersByVal("0 11 1", 1));
             Assert.Equal("a2b16", util.IncreaseAllNumbers("a1b15"));
             Assert.Equal("a0b14", util.DecreaseAllNumbers("a1b15"));
+            // ten-digit numbers beyond the int range
+            Assert.Equal("id 10000000000 7", util.IncreaseFirstNumber("id 9999999999 7"));
+            Assert.Equal("7 id 4294967295", util.IncreaseLastNumber("7 id 4294967294"));
+            Assert.Equal("7 id 2147483647", util.DecreaseAllNumbers("8 id 2147483648"));
         }
 
         [Fact]
