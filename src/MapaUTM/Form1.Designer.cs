@@ -18,7 +18,7 @@ namespace MapaUTM
             this.cbxRSKrainyi10x10 = new System.Windows.Forms.CheckBox();
             this.cbxRSTylkoKrainy = new System.Windows.Forms.CheckBox();
             this.groupBox6 = new System.Windows.Forms.GroupBox();
-            this.cbxElipsa = new System.Windows.Forms.CheckBox();
+            this.cbxTrojkat = new System.Windows.Forms.CheckBox();
             this.cbxKwadrat = new System.Windows.Forms.CheckBox();
             this.cbxKolko = new System.Windows.Forms.CheckBox();
             this.groupBox7 = new System.Windows.Forms.GroupBox();
@@ -171,7 +171,7 @@ namespace MapaUTM
             this.groupBox6.Controls.Add(this.cbxDuzyOkrag);
             this.groupBox6.Controls.Add(this.cbxDuzeKolko);
             this.groupBox6.Controls.Add(this.cbxOkrag);
-            this.groupBox6.Controls.Add(this.cbxElipsa);
+            this.groupBox6.Controls.Add(this.cbxTrojkat);
             this.groupBox6.Controls.Add(this.cbxKwadrat);
             this.groupBox6.Controls.Add(this.cbxKolko);
             this.groupBox6.Location = new System.Drawing.Point(144, 235);
@@ -181,16 +181,16 @@ namespace MapaUTM
             this.groupBox6.TabStop = false;
             this.groupBox6.Text = "Kształt rekordu";
             // 
-            // cbxElipsa
+            // cbxTrojkat
             // 
-            this.cbxElipsa.AutoSize = true;
-            this.cbxElipsa.Location = new System.Drawing.Point(11, 65);
-            this.cbxElipsa.Name = "cbxElipsa";
-            this.cbxElipsa.Size = new System.Drawing.Size(76, 17);
-            this.cbxElipsa.TabIndex = 3;
-            this.cbxElipsa.Text = "Trójkąt {3}";
-            this.cbxElipsa.UseVisualStyleBackColor = true;
-            this.cbxElipsa.CheckedChanged += new System.EventHandler(this.cbxElipsa_CheckedChanged);
+            this.cbxTrojkat.AutoSize = true;
+            this.cbxTrojkat.Location = new System.Drawing.Point(11, 65);
+            this.cbxTrojkat.Name = "cbxTrojkat";
+            this.cbxTrojkat.Size = new System.Drawing.Size(76, 17);
+            this.cbxTrojkat.TabIndex = 3;
+            this.cbxTrojkat.Text = "Trójkąt {3}";
+            this.cbxTrojkat.UseVisualStyleBackColor = true;
+            this.cbxTrojkat.CheckedChanged += new System.EventHandler(this.cbxTrojkat_CheckedChanged);
             // 
             // cbxKwadrat
             // 
@@ -574,7 +574,7 @@ namespace MapaUTM
         private System.Windows.Forms.CheckBox cbxWKzielony;
         private System.Windows.Forms.CheckBox cbxWKczerwony;
         private System.Windows.Forms.CheckBox cbxWKczarny;
-        private System.Windows.Forms.CheckBox cbxElipsa;
+        private System.Windows.Forms.CheckBox cbxTrojkat;
         private System.Windows.Forms.TextBox txtKomenda;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Button btnKomenda;

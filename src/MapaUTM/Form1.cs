@@ -738,7 +738,7 @@ namespace MapaUTM
             {
                 iFigura = 1;
                 cbxKwadrat.Checked = false;
-                cbxElipsa.Checked = false;
+                cbxTrojkat.Checked = false;
                 cbxOkrag.Checked = false;
                 cbxDuzeKolko.Checked = false;
                 cbxDuzyOkrag.Checked = false;
@@ -751,16 +751,16 @@ namespace MapaUTM
             {
                 iFigura = 2;
                 cbxKolko.Checked = false;
-                cbxElipsa.Checked = false;
+                cbxTrojkat.Checked = false;
                 cbxOkrag.Checked = false;
                 cbxDuzeKolko.Checked = false;
                 cbxDuzyOkrag.Checked = false;
             }
         }
 
-        private void cbxElipsa_CheckedChanged(object sender, EventArgs e)
+        private void cbxTrojkat_CheckedChanged(object sender, EventArgs e)
         {
-            if (cbxElipsa.Checked)
+            if (cbxTrojkat.Checked)
             {
                 iFigura = 3;
                 cbxKolko.Checked = false;
@@ -778,7 +778,7 @@ namespace MapaUTM
                 iFigura = 4;
                 cbxKolko.Checked = false;
                 cbxKwadrat.Checked = false;
-                cbxElipsa.Checked = false;
+                cbxTrojkat.Checked = false;
                 cbxDuzeKolko.Checked = false;
                 cbxDuzyOkrag.Checked = false;
             }
@@ -791,7 +791,7 @@ namespace MapaUTM
                 iFigura = 5;
                 cbxKolko.Checked = false;
                 cbxKwadrat.Checked = false;
-                cbxElipsa.Checked = false;
+                cbxTrojkat.Checked = false;
                 cbxOkrag.Checked = false;
                 cbxDuzyOkrag.Checked = false;
             }
@@ -804,7 +804,7 @@ namespace MapaUTM
                 iFigura = 6;
                 cbxKolko.Checked = false;
                 cbxKwadrat.Checked = false;
-                cbxElipsa.Checked = false;
+                cbxTrojkat.Checked = false;
                 cbxOkrag.Checked = false;
                 cbxDuzeKolko.Checked = false;
             }
