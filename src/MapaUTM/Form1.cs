@@ -445,7 +445,7 @@ namespace MapaUTM
             report = report + "2. Koniec sprawdzania poprawnosci dla kwerendy" + NL;
             ReWriteFile("log.txt", report);
 
-            bool bSterowyMapa = false;
+            bool bWlasnaMapa = false;
 
             if (txtMapaZrodlowa.Text != "") // użytkownik wprowadzil wlasny plik
             {
@@ -463,7 +463,7 @@ namespace MapaUTM
                 }
 
                 sWybranaMapa = txtMapaZrodlowa.Text;
-                bSterowyMapa = true;
+                bWlasnaMapa = true;
                 // Unticking fires the handlers, but each one acts only on a tick, so sWybranaMapa
                 // keeps the user file.
                 cbxRSTylko10x10.Checked = false;
@@ -493,7 +493,7 @@ namespace MapaUTM
             catch (ArgumentException)
             {
                 MessageBox.Show("Niewłaściwy plik bazowy: " + sWybranaMapa, "Error");
-                if (bSterowyMapa)
+                if (bWlasnaMapa)
                     sWybranaMapa = "siatka_10x10.jpg";
                 return;
             }
@@ -506,7 +506,7 @@ namespace MapaUTM
             if (b1.Width != 3131 || b1.Height != 2894)
             {
                 MessageBox.Show("Niewłaściwy plik bazowy: " + sWybranaMapa, "Error");
-                if (bSterowyMapa)
+                if (bWlasnaMapa)
                     sWybranaMapa = "siatka_10x10.jpg";
                 b1.Dispose();
                 return;
@@ -515,7 +515,7 @@ namespace MapaUTM
             // The user file applies to one run only. The default map name is put back once the
             // file is read and its size checked, so a run that stops at any later step, or at the
             // size check itself, leaves the default map for the next run.
-            if (bSterowyMapa)
+            if (bWlasnaMapa)
                 sWybranaMapa = "siatka_10x10.jpg";
 
             report = report + "6. Tworzenie obiektu Graphics" + NL;
