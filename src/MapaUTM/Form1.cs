@@ -257,12 +257,10 @@ namespace MapaUTM
                         // sweeping 180 fills the upper half in the main brush, which is black for
                         // 8 and 9. The second call, starting at 180 and sweeping -180, fills the
                         // lower half in red or blue.
-                        float prom2 = -180;
-                        float prom = 180;
-                        g.FillPie(br, new System.Drawing.Rectangle((int)x, (int)y, 32, 32), prom2, prom);
+                        g.FillPie(br, new System.Drawing.Rectangle((int)x, (int)y, 32, 32), -180, 180);
 
-                        if (kolorid == 8) g.FillPie(Brushes.Red, new System.Drawing.Rectangle((int)x, (int)y, 32, 32), prom, prom2); // dwukolorowy
-                        if (kolorid == 9) g.FillPie(Brushes.Blue, new System.Drawing.Rectangle((int)x, (int)y, 32, 32), prom, prom2); // dwukolorowy
+                        if (kolorid == 8) g.FillPie(Brushes.Red, new System.Drawing.Rectangle((int)x, (int)y, 32, 32), 180, -180); // dwukolorowy
+                        if (kolorid == 9) g.FillPie(Brushes.Blue, new System.Drawing.Rectangle((int)x, (int)y, 32, 32), 180, -180); // dwukolorowy
                     }
 
                     break;
@@ -304,12 +302,10 @@ namespace MapaUTM
                         g.FillEllipse(br, new System.Drawing.Rectangle((int)x-16, (int)y-16, 64, 64));
                     else
                     {
-                        float prom2 = -180;
-                        float prom = 180;
-                        g.FillPie(br, new System.Drawing.Rectangle((int)x-16, (int)y-16, 64, 64), prom2, prom);
+                        g.FillPie(br, new System.Drawing.Rectangle((int)x-16, (int)y-16, 64, 64), -180, 180);
 
-                        if (kolorid == 8) g.FillPie(Brushes.Red, new System.Drawing.Rectangle((int)x-16, (int)y-16, 64, 64), prom, prom2);
-                        if (kolorid == 9) g.FillPie(Brushes.Blue, new System.Drawing.Rectangle((int)x-16, (int)y-16, 64, 64), prom, prom2);
+                        if (kolorid == 8) g.FillPie(Brushes.Red, new System.Drawing.Rectangle((int)x-16, (int)y-16, 64, 64), 180, -180);
+                        if (kolorid == 9) g.FillPie(Brushes.Blue, new System.Drawing.Rectangle((int)x-16, (int)y-16, 64, 64), 180, -180);
                     }
                     break;
 
